@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class camfollow : MonoBehaviour {
+	public static float angle;
+}
