@@ -82,7 +82,7 @@ public static class Host
 			case "press": Press (a, b); break;
 			case "drag": Drag (a, b); break;
 			case "release": Release (a, b); break;
-			case "show": Show (w [1]); break;
+			case "show": Show (string.Join (" ", w, 1, w.Length - 1)); break;
 			default: Engine.Log ("unknown command " + line); break;
 		}
 	}

@@ -25,6 +25,6 @@ public class TutorialTests
 		Assert.False (GameObject.Find ("NextBt"));
 		Host.Click (653, 141);
 		Host.Wait (0.1f);
-		Assert.Contains (Engine.log, line => line.EndsWith ("scene Level1"));
+		Assert.Contains ("scene Level1", Engine.log);
 	}
 }
