@@ -117,9 +117,8 @@ public class Levelcomplete : MonoBehaviour {
 		
 		iTween.MoveTo(LevelStars.gameObject,iTween.Hash("x",0.15,"y",0.02,"z",2,"time",0.8,"delay",0.2,"easetype","easeInBack"));
 		
-		// Star1 animates on its own timer; Staranim2 and Staranim3 chain by onComplete but nothing
-		// shown starts them.
-		iTween.ScaleTo(Star1.gameObject,iTween.Hash("x",0,"time",0.5,"delay",2.8));
+		// Star1 animates on its own timer and chains Staranim2, which chains Staranim3, by onComplete.
+		iTween.ScaleTo(Star1.gameObject,iTween.Hash("x",0,"time",0.5,"delay",2.8,"onComplete","Staranim2","onCompleteTarget",gameObject));
 		iTween.FadeTo(Star1.gameObject,iTween.Hash("alpha",1,"time",0.5,"delay",2.8));
 		iTween.ScaleTo(cup1.gameObject,iTween.Hash("x",0,"y",0,"z",1,"time",0.5,"delay",1.8,"onComplete","RequestToLoadAds","onCompleteTarget",gameObject));
 		
@@ -212,12 +211,11 @@ public class Levelcomplete : MonoBehaviour {
 		
 		if(PlayBTN.GetScreenRect().Contains(position)==true && PlayBTN.gameObject.activeInHierarchy==true && Store.mee.isStore==false)
 		{
-			// Menu.CurrentLevel is used as-is for the next scene name, so it must already point at
-			// the next level.
+			// Advances to the next level, which is loaded and saved as unlocked.
+			Menu.CurrentLevel++;
 			Menu.LevelNo="Level"+Menu.CurrentLevel;
 			Application.LoadLevel(Menu.LevelNo);
-			// Saved after the load call; the unlocked count is set to CurrentLevel, not raised by
-			// one.
+			// Saved after the load call, which only takes effect at the end of the frame.
 			PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, Menu.CurrentLevel);
 		}
 		if(MoreGamesBTN.GetScreenRect().Contains(position)==true && MoreGamesBTN.gameObject.activeInHierarchy==true)

@@ -114,7 +114,7 @@ public class SelectLevel : MonoBehaviour {
 				BackBt.gameObject.SetActive(true);
 
 			}
-			else if(count== 2)
+			else if(count== 2 || count == 4)
 			{
 				count = 3;
 				lvn=30;

@@ -205,7 +205,7 @@ public class StartGame : MonoBehaviour {
 		   
 		    // Fires once the rounded remainder reaches zero, about half a second before the full
 		    // time. Setting the flag also ends the tick loop and the digit chain.
-		    if(timstring=="00:00")
+		    if(timstring=="00:00" && !AddForce.TrainStart)
 		    {	
 			  AddForce.TrainStart = true;
 			  Invoke("StopTrain",2);

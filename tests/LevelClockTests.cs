@@ -47,4 +47,13 @@ public class LevelClockTests
 		Assert.True (Game.At ("Train").z < -1);
 		Assert.DoesNotContain (Engine.log.GetRange (lines, Engine.log.Count - lines), l => l.StartsWith ("label") || l == "sound timer");
 	}
+
+	[Fact]
+	public void TrainStartsOnceWhenTheClockRunsOut ()
+	{
+		Game.Level (3);
+		Host.Wait (6);
+		Assert.Equal (1, Game.Count ("sound trainengine"));
+		Assert.Equal (1, Game.Count ("sound trainstop"));
+	}
 }

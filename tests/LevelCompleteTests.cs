@@ -42,4 +42,30 @@ public class LevelCompleteTests
 		Host.Click (480, 96);
 		Assert.Contains ("scene menu_test", Engine.log);
 	}
+
+	[Fact]
+	public void StarsAnimateInTurn ()
+	{
+		Host.Start ("LevelComplete");
+		Host.Wait (3.5f);
+		Assert.Equal (1, Game.Get ("Star1").guiTexture.color.a);
+		Assert.NotEqual (1, Game.Get ("Star3").guiTexture.color.a);
+		Host.Wait (1);
+		for (int i = 2; i <= 3; i++)
+		{
+			Assert.Equal (1, Game.Get ("Star" + i).guiTexture.color.a);
+			Assert.Equal (0, Game.Get ("Star" + i).transform.localScale.y);
+		}
+	}
+
+	[Fact]
+	public void PlayLoadsAndUnlocksTheNextLevel ()
+	{
+		Menu.CurrentLevel = 4;
+		Host.Start ("LevelComplete");
+		Host.Wait (2);
+		Host.Click (384, 96);
+		Assert.Contains ("scene Level5", Engine.log);
+		Assert.Equal (5, PlayerPrefs.GetInt (gameEnum.LevelsUnlocked));
+	}
 }

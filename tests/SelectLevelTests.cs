@@ -55,4 +55,17 @@ public class SelectLevelTests
 		Assert.Equal ("Level35", Menu.LevelNo);
 		Assert.Equal (14, StartGame.initTime);
 	}
+
+	[Fact]
+	public void NextOnPageTwoReachedByBackGoesToPageThree ()
+	{
+		Page (2);
+		Host.Click (96, 64);
+		Host.Wait (2);
+		Assert.True (Game.Active ("Level11"));
+		Host.Click (864, 64);
+		Host.Wait (2);
+		Assert.True (Game.Active ("Level21") && !Game.Active ("Level11"));
+		Assert.Equal (0, Game.At ("Map3").x, 3);
+	}
 }
