@@ -165,17 +165,17 @@ namespace UnityEngine
 			Schedule (owner, wait == null ? 0 : wait.seconds, () => Resume (owner, routine));
 		}
 
-		internal static IEnumerable<BoxCollider> Colliders ()
+		internal static List<BoxCollider> Colliders ()
 		{
 			return objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<BoxCollider> ()).ToList ();
 		}
 
 		static void Contacts ()
 		{
-			BoxCollider[] all = Colliders ().ToArray ();
+			List<BoxCollider> all = Colliders ();
 			var now = new HashSet<(BoxCollider, BoxCollider)> ();
-			for (int i = 0; i < all.Length; i++)
-				for (int j = i + 1; j < all.Length; j++)
+			for (int i = 0; i < all.Count; i++)
+				for (int j = i + 1; j < all.Count; j++)
 				{
 					BoxCollider a = all [i], b = all [j];
 					Vector3 d = a.transform.position - b.transform.position, reach = (a.extent + b.extent) / 2;
