@@ -86,12 +86,13 @@ namespace UnityEngine
 			down = button;
 			pointer = new Vector3 (x, y, 0);
 			RaycastHit hit;
-			if (pressed && Camera.main && Physics.Raycast (Camera.main.ScreenPointToRay (pointer), out hit))
+			Camera cam = Camera.main;
+			if (pressed && cam && Physics.Raycast (cam.ScreenPointToRay (pointer), out hit))
 				hit.transform.gameObject.SendMessage ("OnMouseDown");
 			Each ("Start", true);
 			Each ("Update");
 			foreach (var t in timers.ToArray ())
-				if (t.due <= Time.time + 0.001f)
+				if (Due (t.due))
 				{
 					timers.Remove (t);
 					if (t.owner)
@@ -100,7 +101,7 @@ namespace UnityEngine
 			Contacts ();
 			Each ("OnGUI");
 			foreach (var d in doomed.ToArray ())
-				if (d.due <= Time.time + 0.001f)
+				if (Due (d.due))
 				{
 					doomed.Remove (d);
 					Kill (d.obj as GameObject);
@@ -109,6 +110,8 @@ namespace UnityEngine
 				Build (next);
 			frame++;
 		}
+
+		static bool Due (float due) { return due <= Time.time + 0.001f; }
 
 		static void Each (string message, bool start = false)
 		{
