@@ -66,7 +66,7 @@ public class LevelFail : MonoBehaviour {
 			Application.LoadLevel(Menu.LevelNo);
 			crashcheck.Levelfail=false;
 		}
-		if(MoreGamesBT.GetScreenRect().Contains(position)==true && MoreGamesBT.gameObject.activeInHierarchy==true)
+		if(MoreGamesBT.GetScreenRect().Contains(position)==true && MoreGamesBT.gameObject.activeInHierarchy==true && OBMENOAdsManager.Instance)
 		{
 			OBMENOAdsManager.Instance.ShowMoreGames();
 		}

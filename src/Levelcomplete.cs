@@ -211,18 +211,19 @@ public class Levelcomplete : MonoBehaviour {
 		
 		if(PlayBTN.GetScreenRect().Contains(position)==true && PlayBTN.gameObject.activeInHierarchy==true && Store.mee.isStore==false)
 		{
-			// Advances to the next level, which is loaded and saved as unlocked.
+			// Advances to the next level, which is loaded and saved as unlocked unless more already are.
 			Menu.CurrentLevel++;
 			Menu.LevelNo="Level"+Menu.CurrentLevel;
 			Application.LoadLevel(Menu.LevelNo);
 			// Saved after the load call, which only takes effect at the end of the frame.
-			PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, Menu.CurrentLevel);
+			if(Menu.CurrentLevel>PlayerPrefs.GetInt(gameEnum.LevelsUnlocked))
+				PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, Menu.CurrentLevel);
 		}
-		if(MoreGamesBTN.GetScreenRect().Contains(position)==true && MoreGamesBTN.gameObject.activeInHierarchy==true)
+		if(MoreGamesBTN.GetScreenRect().Contains(position)==true && MoreGamesBTN.gameObject.activeInHierarchy==true && OBMENOAdsManager.Instance)
 		{
 			OBMENOAdsManager.Instance.ShowMoreGames();
 		}
-		if(Share.GetScreenRect().Contains(position)==true && Share.gameObject.activeInHierarchy==true)
+		if(Share.GetScreenRect().Contains(position)==true && Share.gameObject.activeInHierarchy==true && OBMENOAdsManager.Instance)
 		{
 			OBMENOAdsManager.Instance.Share();
 		}

@@ -30,6 +30,8 @@ public class StartGame : MonoBehaviour {
 	public static int remainsTime;
 	public static int crashtime;
 	public static int initTime=30;
+	// The second whose cues have run; OnGUI is called many times within one second.
+	private int cuedTime;
 	// Use this for initialization
 	void Start () {
 		SoundManger               = GameObject.Find ("SoundManger");
@@ -178,30 +180,31 @@ public class StartGame : MonoBehaviour {
 		GUI.Label(new Rect(Screen.width/2.02f,Screen.height/64f,Screen.width/3,Screen.height/3),timstring, myStyle);
 		
 		// Starts the 3-2-1 chain; twos, ones and threes continue it through onComplete.
-		if(totalTime==3 && !AddForce.TrainStart)
+		if(totalTime==3 && totalTime!=cuedTime && !AddForce.TrainStart)
           iTween.MoveTo(three.gameObject,iTween.Hash("x",goposi.x,"y",goposi.y,"z",goposi.z,
                                              "time",1,"delay",0.3,"easetype","easeOutBack","onComplete","twos","onCompleteTarget",gameObject));
 
-           if(totalTime==25 && !AddForce.TrainStart )
+           if(totalTime==25 && totalTime!=cuedTime && !AddForce.TrainStart )
 		   {
 			 SoundManger.GetComponent<sounds>().HornSound();  
 		   }
-		   if(totalTime==20 && !AddForce.TrainStart)
+		   if(totalTime==20 && totalTime!=cuedTime && !AddForce.TrainStart)
 		   {
 			 SoundManger.GetComponent<sounds>().HornSound();  
 		   }
-		   if(totalTime==15 && !AddForce.TrainStart)
+		   if(totalTime==15 && totalTime!=cuedTime && !AddForce.TrainStart)
 		   {
 			 SoundManger.GetComponent<sounds>().HornSound();   
 		   }
-		   if(totalTime==10 && !AddForce.TrainStart)
+		   if(totalTime==10 && totalTime!=cuedTime && !AddForce.TrainStart)
 		   {
 			 SoundManger.GetComponent<sounds>().HornSound();   
 		   }
-		   if(totalTime==5 && !AddForce.TrainStart)
+		   if(totalTime==5 && totalTime!=cuedTime && !AddForce.TrainStart)
 		   {
 			 SoundManger.GetComponent<sounds>().HornSound();  
 		   }
+		   cuedTime = totalTime;
 		   
 		    // Fires once the rounded remainder reaches zero, about half a second before the full
 		    // time. Setting the flag also ends the tick loop and the digit chain.

@@ -3,10 +3,19 @@ using Xunit;
 
 public class LevelClockTests
 {
+	/// <summary>Counts the digit chain's first step, which is sent to the StartGame object.</summary>
+	class Twos : MonoBehaviour
+	{
+		public static int calls;
+		void twos () { calls++; }
+	}
+
 	[Fact]
 	public void ClockCountsDownWithTicksHornsAndDigitsThenStartsTheTrain ()
 	{
 		Game.Level ();
+		Twos.calls = 0;
+		Game.Get ("StartGame").AddComponent<Twos> ();
 		Host.Wait (3.8f);
 		Assert.Equal (5, Game.Count ("sound timer"));
 		Assert.Contains ("label 00:27", Engine.log);
@@ -27,6 +36,8 @@ public class LevelClockTests
 		Host.Wait (2);
 		Assert.Contains ("sound trainstop", Engine.log);
 		Assert.False (Game.Active ("123"));
+		Assert.Equal (5, Game.Count ("sound horn"));
+		Assert.Equal (1, Twos.calls);
 		Assert.True (Game.At ("Train").z < -2);
 	}
 

@@ -59,13 +59,17 @@ public class LevelCompleteTests
 	}
 
 	[Fact]
-	public void PlayLoadsAndUnlocksTheNextLevel ()
+	public void PlayLoadsAndUnlocksTheNextLevelKeepingLaterUnlocks ()
 	{
-		Menu.CurrentLevel = 4;
-		Host.Start ("LevelComplete");
-		Host.Wait (2);
-		Host.Click (384, 96);
-		Assert.Contains ("scene Level5", Engine.log);
-		Assert.Equal (5, PlayerPrefs.GetInt (gameEnum.LevelsUnlocked));
+		foreach (int saved in new [] { 0, 9 })
+		{
+			PlayerPrefs.SetInt (gameEnum.LevelsUnlocked, saved);
+			Menu.CurrentLevel = 4;
+			Host.Start ("LevelComplete");
+			Host.Wait (2);
+			Host.Click (384, 96);
+			Assert.Contains ("scene Level5", Engine.log);
+			Assert.Equal (System.Math.Max (5, saved), PlayerPrefs.GetInt (gameEnum.LevelsUnlocked));
+		}
 	}
 }
