@@ -24,8 +24,8 @@ public class Checktrack : MonoBehaviour {
 		removeboxcolli=false;
 		if(tracks.Length!=0)
 		{
-			tracks[0].gameObject.SetActive(true);
-			tracks[1].gameObject.SetActive(false);
+			tracks[0].SetActive(true);
+			tracks[1].SetActive(false);
 		}
 		if(arrows.Length!=0)
 		{
@@ -61,8 +61,8 @@ public class Checktrack : MonoBehaviour {
 				
 				if(tracks.Length!=0)
 				{
-					tracks[0].gameObject.SetActive(false);
-					tracks[1].gameObject.SetActive(true);
+					tracks[0].SetActive(false);
+					tracks[1].SetActive(true);
 				}	
 			}
 		}
@@ -80,8 +80,8 @@ public class Checktrack : MonoBehaviour {
 				
 			if(tracks.Length!=0)
 			{	
-				tracks[0].gameObject.SetActive(true);
-				tracks[1].gameObject.SetActive(false);
+				tracks[0].SetActive(true);
+				tracks[1].SetActive(false);
 			}
 		}
 		}
@@ -110,8 +110,8 @@ public class Checktrack : MonoBehaviour {
 			if(gameObject.tag!="Arrow"){
 				print("collider... inside");
 				
-				tracks[0].gameObject.SetActive(false);
-				tracks[1].gameObject.SetActive(true);
+				tracks[0].SetActive(false);
+				tracks[1].SetActive(true);
 			}
 		}
 	}

@@ -56,7 +56,7 @@ public class LevelFail : MonoBehaviour {
 		// Gated on the home button being active rather than the store button.
 		if(StoreBT.GetScreenRect().Contains(position)==true && HomeBT.gameObject.activeInHierarchy==true)
 		{
-			iTween.MoveTo(StorePage.gameObject,iTween.Hash("x",0,"time",0.5,"delay",0));
+			iTween.MoveTo(StorePage,iTween.Hash("x",0,"time",0.5,"delay",0));
 			StorePage.SetActive(true);
 			Store.mee.isStore=true;
 		}

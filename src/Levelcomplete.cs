@@ -55,7 +55,7 @@ public class Levelcomplete : MonoBehaviour {
 		StorePage.SetActive(false);
 		Board=GameObject.Find("Board");
 		// Board starts fully transparent and fades in later in tweens.
-		iTween.FadeTo(Board.gameObject,iTween.Hash("alpha",0,"time",0.1,"delay",0));
+		iTween.FadeTo(Board,iTween.Hash("alpha",0,"time",0.1,"delay",0));
 		
 		Effect=Resources.Load("Fireworks")as GameObject;
 		effstar1=Resources.Load("Fireworks2")as GameObject;
@@ -105,7 +105,7 @@ public class Levelcomplete : MonoBehaviour {
 	/// </summary>
 	public void tweens()
 	{
-		iTween.FadeTo(Board.gameObject,iTween.Hash("alpha",1,"time",0.5,"delay",0.2));
+		iTween.FadeTo(Board,iTween.Hash("alpha",1,"time",0.5,"delay",0.2));
 		
 		iTween.MoveTo(LevelcomTxt.gameObject,iTween.Hash("x",0.286,"y",0.835,"z",2,"time",1,"delay",0.3,"easetype",iTween.EaseType.linear));
 		

@@ -14,11 +14,11 @@ public class RotateArrow : MonoBehaviour {
 
 		index = 0;
 		for (int i = 0; i < tracks.Length; i++) {
-			tracks [i].gameObject.SetActive (false);
-			Textures [i].gameObject.SetActive (false);
+			tracks [i].SetActive (false);
+			Textures [i].SetActive (false);
 		}
-		tracks [index].gameObject.SetActive (true);
-		Textures [index].gameObject.SetActive (true);
+		tracks [index].SetActive (true);
+		Textures [index].SetActive (true);
 	}
 	
 	void OnMouseDown(){
@@ -31,12 +31,12 @@ public class RotateArrow : MonoBehaviour {
 				index = 0;
 			} 
 			for (int i = 0; i < tracks.Length; i++) {
-				tracks [i].gameObject.SetActive (false);
-				Textures [i].gameObject.SetActive (false);
+				tracks [i].SetActive (false);
+				Textures [i].SetActive (false);
 
 			}
-			tracks [index].gameObject.SetActive (true);
-			Textures [index].gameObject.SetActive (true);
+			tracks [index].SetActive (true);
+			Textures [index].SetActive (true);
 		}
 	}
 	void Update() {

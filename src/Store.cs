@@ -43,7 +43,7 @@ public class Store : MonoBehaviour {
 		// Stretches the dark backdrop over the whole screen in pixels.
 		StoreBlack.guiTexture.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
-	  iTween.MoveTo(StorePage.gameObject,iTween.Hash("x",0,"time",0.5,"delay",0));
+	  iTween.MoveTo(StorePage,iTween.Hash("x",0,"time",0.5,"delay",0));
 
 	}
 	
@@ -55,7 +55,7 @@ public class Store : MonoBehaviour {
 
 	  if(Back.guiTexture.GetScreenRect().Contains(pos)){
 	  // Slides the page out to x = 3, past the right edge of the viewport.
-	  iTween.MoveTo(StorePage.gameObject,iTween.Hash("x",3,"time",0.5,"delay",0));
+	  iTween.MoveTo(StorePage,iTween.Hash("x",3,"time",0.5,"delay",0));
 	  isStore = false;
 	 	}
 	 
