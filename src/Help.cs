@@ -138,11 +138,11 @@ public class Help : MonoBehaviour {
 	{
 		// The activeInHierarchy check matters because a hidden GUITexture's screen rect still
 		// answers Contains.
-		if (Go.guiTexture.GetScreenRect().Contains(pos) && Go.gameObject.activeInHierarchy) 
+		if (Go.GetScreenRect().Contains(pos) && Go.gameObject.activeInHierarchy) 
 		{
 			Application.LoadLevel ("Level1");
 		}
-		if (NextBt.guiTexture.GetScreenRect().Contains(pos) && NextBt.gameObject.activeInHierarchy) 
+		if (NextBt.GetScreenRect().Contains(pos) && NextBt.gameObject.activeInHierarchy) 
 		{
 			if(count == 1)
 			{

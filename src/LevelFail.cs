@@ -19,7 +19,7 @@ public class LevelFail : MonoBehaviour {
 		Lvlfail=GUIUtils.FindAndFit("Lvlfail");
 		BlackScreen=GUIUtils.FindAndFit("BlackScreen");
 		// Stretches the black screen over the full current screen size.
-		BlackScreen.guiTexture.pixelInset =new Rect(0,0,Screen.width,Screen.height);
+		BlackScreen.pixelInset =new Rect(0,0,Screen.width,Screen.height);
 		Tryagain=GameObject.Find("Tryagain");
 		// Found before it is hidden, since GameObject.Find does not return inactive objects.
 		Tryagain.SetActive(false);

@@ -72,7 +72,7 @@ public class Levelcomplete : MonoBehaviour {
 		// cc starts as all zeros, so the cup begins fully transparent black until effects
 		// recolours it.
 		cc.a=0;
-		cup1.guiTexture.color=cc;
+		cup1.color=cc;
 		HomeBTN=GUIUtils.FindAndFit("HomeBTN");
 		
 		MoreGamesBTN=GUIUtils.FindAndFit("MoreGamesBTN");
@@ -163,7 +163,7 @@ public class Levelcomplete : MonoBehaviour {
 		cc.b=0.6f;
 		// Tints the cup grey at 60 percent alpha once the fireworks fire.
 		cc.a=0.6f;
-		cup1.guiTexture.color=cc;
+		cup1.color=cc;
 		
 		Destroy(clone,1f);
 	}

@@ -22,7 +22,7 @@ public class SelectLevel : MonoBehaviour {
 
 		Home = GUIUtils.FindAndFit ("Home");
 		BlackScreen = GUIUtils.FindAndFit ("BlackScreen");
-		BlackScreen.guiTexture.pixelInset = new Rect (0, 0, Screen.width, Screen.height);
+		BlackScreen.pixelInset = new Rect (0, 0, Screen.width, Screen.height);
 		Levelselect = GUIUtils.FindAndFit ("Levelselect");
 		NextBt = GUIUtils.FindAndFit ("NextBt");
 		BackBt = GUIUtils.FindAndFit ("BackBt");
@@ -50,7 +50,7 @@ public class SelectLevel : MonoBehaviour {
 	{
 		col.a = 0;
 		for (int i=1; i<=Levels.Length; i++) {
-			Levels [i - 1].gameObject.guiTexture.color = col;
+			Levels [i - 1].color = col;
 			Levels [i - 1].gameObject.SetActive (false);
 		}
 		col.r = 0.5f;
@@ -66,7 +66,7 @@ public class SelectLevel : MonoBehaviour {
 		// Runs only when map1's move completes, so page 1's buttons show up once the map has
 		// arrived.
 		for (int i=1; i<=10; i++) {
-			Levels [i - 1].gameObject.guiTexture.color = col;
+			Levels [i - 1].color = col;
 			Levels [i - 1].gameObject.SetActive (true);
 
 
@@ -78,7 +78,7 @@ public class SelectLevel : MonoBehaviour {
 		
 		
 		for (int i=11; i<=20; i++) {
-			Levels [i - 1].gameObject.guiTexture.color = col;
+			Levels [i - 1].color = col;
 			Levels [i - 1].gameObject.SetActive (true);
 			print ("heloo");
 		}
@@ -89,19 +89,19 @@ public class SelectLevel : MonoBehaviour {
 		
 		
 		for (int i=21; i<=30; i++) {
-			Levels [i - 1].gameObject.guiTexture.color = col;
+			Levels [i - 1].color = col;
 			Levels [i - 1].gameObject.SetActive (true);
 			print ("heloo");
 		}
 	}
 	void clickcontrol(Vector2 pos)
 	{
-		if (Home.guiTexture.GetScreenRect().Contains(pos)) 
+		if (Home.GetScreenRect().Contains(pos)) 
 		{
 
 			Application.LoadLevel ("Menu");
 		}
-		if (NextBt.guiTexture.GetScreenRect().Contains(pos)) 
+		if (NextBt.GetScreenRect().Contains(pos)) 
 		{
 		
 			if(count== 1)
@@ -125,7 +125,7 @@ public class SelectLevel : MonoBehaviour {
 			}
 
 		}
-		if (BackBt.guiTexture.GetScreenRect().Contains(pos)) 
+		if (BackBt.GetScreenRect().Contains(pos)) 
 		{
 			if(count == 3)
 			{
@@ -151,7 +151,7 @@ public class SelectLevel : MonoBehaviour {
 		// are left out by the activeInHierarchy check.
 		for(int i=1; i<=30; i++)
 		{
-			if (Levels [i - 1].guiTexture.GetScreenRect ().Contains (pos) && Levels [i - 1].gameObject.activeInHierarchy) {
+			if (Levels [i - 1].GetScreenRect ().Contains (pos) && Levels [i - 1].gameObject.activeInHierarchy) {
 				Menu.CurrentLevel = i;
 				Menu.LevelNo = "Level" + i;
 				if (i == 1) { 

@@ -41,7 +41,7 @@ public class Store : MonoBehaviour {
 	Back       = GUIUtils.FindAndFit ("Back");
 	
 		// Stretches the dark backdrop over the whole screen in pixels.
-		StoreBlack.guiTexture.pixelInset = new Rect(0,0,Screen.width,Screen.height);
+		StoreBlack.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		
 	  iTween.MoveTo(StorePage,iTween.Hash("x",0,"time",0.5,"delay",0));
 
@@ -53,37 +53,37 @@ public class Store : MonoBehaviour {
 	/// </summary>
 	void clickcontrol(Vector2 pos){
 
-	  if(Back.guiTexture.GetScreenRect().Contains(pos)){
+	  if(Back.GetScreenRect().Contains(pos)){
 	  // Slides the page out to x = 3, past the right edge of the viewport.
 	  iTween.MoveTo(StorePage,iTween.Hash("x",3,"time",0.5,"delay",0));
 	  isStore = false;
 	 	}
 	 
-	  if(buy1.guiTexture.GetScreenRect().Contains(pos)){
+	  if(buy1.GetScreenRect().Contains(pos)){
 	   print("no ads willcome");
 	  }
 	 
-	   if(buy2.guiTexture.GetScreenRect().Contains(pos)){
+	   if(buy2.GetScreenRect().Contains(pos)){
 	 
 	  print("5 seconds purchased");
 	   }
 	   
-	   if(buy3.guiTexture.GetScreenRect().Contains(pos)){
+	   if(buy3.GetScreenRect().Contains(pos)){
 	
 	     print("10 seconds purchased");
 		}
 		
-		if(buy4.guiTexture.GetScreenRect().Contains(pos)){
+		if(buy4.GetScreenRect().Contains(pos)){
 		  
 		   print("30 seconds purchased");
 		}
 		
-		 if(buy5.guiTexture.GetScreenRect().Contains(pos)){
+		 if(buy5.GetScreenRect().Contains(pos)){
 		   
 		   print("60 seconds purchased");
 		}
 		
-		if(buy6.guiTexture.GetScreenRect().Contains(pos)){
+		if(buy6.GetScreenRect().Contains(pos)){
 		   
 		   print("180 seconds purchased");
 		}
