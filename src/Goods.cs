@@ -22,7 +22,7 @@ public class Goods : MonoBehaviour {
 		ymin=transform.position.y;
 		xmin=transform.position.x;
 		transform.renderer.enabled=false;
-		transform.FindChild(""+name).renderer.enabled=false;
+		transform.FindChild(name).renderer.enabled=false;
 	}
 	void Update ()
 	{
@@ -32,7 +32,7 @@ public class Goods : MonoBehaviour {
 			// Detached first so the tweens move it in world space, free of the train.
 			transform.parent=null;
 			transform.renderer.enabled=true;
-			transform.FindChild(""+name).renderer.enabled=true;
+			transform.FindChild(name).renderer.enabled=true;
 			islifted=true;
 			// Tweens overlap by delay: up to ymax at 0.5s, back to ymin at 1s, sideways to xmax at
 			// 1.5s, to finalypos at 2s, and down to ymin at 4s.

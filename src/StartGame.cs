@@ -55,9 +55,6 @@ public class StartGame : MonoBehaviour {
 	 
 		// OnGUI measures elapsed time from this moment, and ResetTimer moves it.
 		startTime                 = Time.time;
-		for(int i=0; i<30;i++){
-		
-		}
 	}
 	void timer(){
 		if(!AddForce.TrainStart)
@@ -84,11 +81,9 @@ public class StartGame : MonoBehaviour {
 	/// Abs keeps a negative total from showing a minus sign; 75 gives "01:15".
 	/// </summary>
 	string timeconverting(int tottim){
-		int seconds=System.Math.Abs((tottim%60));
-		int minutes=System.Math.Abs((tottim/60));
-		string timstring=string.Format("{0:00}:{1:00}",minutes, seconds); 
-		
-		return timstring;
+		int seconds=System.Math.Abs(tottim%60);
+		int minutes=System.Math.Abs(tottim/60);
+		return string.Format("{0:00}:{1:00}",minutes, seconds); 
 		
 	}
 	
