@@ -149,7 +149,7 @@ public class SelectLevel : MonoBehaviour {
 		}
 		// This loop runs even when a page button was hit in the same click. Buttons on other pages
 		// are left out by the activeInHierarchy check.
-		for(int i=1; i<=30; i++)
+		for(int i=1; i<=Levels.Length; i++)
 		{
 			if (Levels [i - 1].GetScreenRect ().Contains (pos) && Levels [i - 1].gameObject.activeInHierarchy) {
 				Menu.CurrentLevel = i;

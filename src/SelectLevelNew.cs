@@ -42,7 +42,7 @@ public class SelectLevelNew : MonoBehaviour {
 			Levels [i - 1] = GameObject.Find ("Lv" + i);
 			Levels [i - 1].SetActive (false);
 		}
-		for (int i=0; i<30; i++) {
+		for (int i=0; i<Levels.Length; i++) {
 			Levels [i].SetActive (true);
 		}
 	}
@@ -99,7 +99,7 @@ public class SelectLevelNew : MonoBehaviour {
 				Application.LoadLevel ("menu_test");
 			}
 
-			for (int j=1; j<=30; j++) {
+			for (int j=1; j<=Levels.Length; j++) {
 				if (hit.transform.gameObject.name == "Lv" + j && !isMoving ) {
 					Menu.CurrentLevel = j;
 					Menu.LevelNo = "Level" + j;
